@@ -1,0 +1,34 @@
+using UnityEngine;
+
+[System.Serializable]
+public class KupHareket : MonoBehaviour {
+	public float gucMiktari = 12;
+	private Transform kameraParentObjesi;
+	private Joystick joystick;
+
+	public void Start () {
+		kameraParentObjesi=Camera.main.transform.parent;
+		joystick=((Joystick)GetComponent(typeof(Joystick)));
+	}
+	
+	public void FixedUpdate () {
+		// Key presses are polled inside FixedUpdate, so a press can be missed on frames with no
+		// physics step.
+		if(Input.GetKeyDown(KeyCode.Escape))
+			Application.Quit();
+
+		Vector3 pozisyon=transform.position;
+		// Sideways force is applied half a unit above the ball's origin, which adds spin as well
+		// as push.
+		pozisyon.y += 0.5f;
+		
+		Vector2 sonuc=(Vector2.zero);
+		sonuc = joystick.sonuc;
+		
+		// Directions come from the camera's parent, so pushing up always moves away from the
+		// camera view.
+		GetComponent<Rigidbody>().AddForceAtPosition(kameraParentObjesi.right*sonuc.x*gucMiktari,pozisyon);
+		GetComponent<Rigidbody>().AddForce(kameraParentObjesi.forward*sonuc.y*gucMiktari);
+	}
+
+}
