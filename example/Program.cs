@@ -46,6 +46,7 @@ public class Seviye {
 	public void Kare () {
 		kupHareket.FixedUpdate();
 		kup.transform.position+=kup.velocity*Time.deltaTime;
+		kupHareket.Update();
 		solJoystick.Update();
 		sagJoystick.Update();
 		kameraHareket.Update();

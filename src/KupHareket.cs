@@ -11,12 +11,12 @@ public class KupHareket : MonoBehaviour {
 		joystick=((Joystick)GetComponent(typeof(Joystick)));
 	}
 	
-	public void FixedUpdate () {
-		// Key presses are polled inside FixedUpdate, so a press can be missed on frames with no
-		// physics step.
+	public void Update () {
 		if(Input.GetKeyDown(KeyCode.Escape))
 			Application.Quit();
-
+	}
+	
+	public void FixedUpdate () {
 		Vector3 pozisyon=transform.position;
 		// Sideways force is applied half a unit above the ball's origin, which adds spin as well
 		// as push.

@@ -24,8 +24,7 @@ public class LoadingSystemTimer : MonoBehaviour {
 		}
 	}
 	public string FormatTime() {
-		// timeLeft%1 is below 1, so the cast always yields 0 and the text is always "00".
-		sec = (int)(timeLeft%1);
+		sec = (int)(timeLeft%60);
 		string timeText = "";
 		if (sec < 10)
 			timeText += "0" + sec;

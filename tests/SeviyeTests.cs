@@ -45,6 +45,10 @@ public class SeviyeTests : SahneTesti {
 		Input.keysDown.Add(KeyCode.Escape);
 		seviye.Kare();
 		Assert.True(Application.quitRequested);
+		// A frame with no physics step runs Update alone, and that still sees the key.
+		Application.quitRequested=false;
+		seviye.kupHareket.Update();
+		Assert.True(Application.quitRequested);
 	}
 
 	[Fact]
@@ -54,6 +58,7 @@ public class SeviyeTests : SahneTesti {
 		zamanlayici.newStyle=new GUIStyle();
 		zamanlayici.timeLeft=5;
 		zamanlayici.Start();
+		Assert.Equal("01",zamanlayici.FormatTime());
 		for(int kare=0;kare<49;kare++)
 			zamanlayici.Update();
 		Assert.Null(Application.loadedLevelName);
