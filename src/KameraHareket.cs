@@ -9,15 +9,14 @@ public class KameraHareket : MonoBehaviour {
 	
 	public void Start () {
 		kameraObjesi=Camera.main.transform;
-		joystick=((Joystick)GetComponent(typeof(Joystick)));
+		joystick=GetComponent<Joystick>();
 	}
 
 	public void Update () {
 		// The pivot follows the ball each frame; the camera orbits this object.
 		transform.position=kupObjesi.position;
 		
-		Vector2 sonuc=(Vector2.zero);
-		sonuc = joystick.sonuc;
+		Vector2 sonuc=joystick.sonuc;
 		
 		// Horizontal input yaws the pivot, vertical pitches the camera around it, at up to 120
 		// degrees per second.

@@ -8,7 +8,7 @@ public class KupHareket : MonoBehaviour {
 
 	public void Start () {
 		kameraParentObjesi=Camera.main.transform.parent;
-		joystick=((Joystick)GetComponent(typeof(Joystick)));
+		joystick=GetComponent<Joystick>();
 	}
 	
 	public void Update () {
@@ -22,8 +22,7 @@ public class KupHareket : MonoBehaviour {
 		// as push.
 		pozisyon.y += 0.5f;
 		
-		Vector2 sonuc=(Vector2.zero);
-		sonuc = joystick.sonuc;
+		Vector2 sonuc=joystick.sonuc;
 		
 		// Directions come from the camera's parent, so pushing up always moves away from the
 		// camera view.

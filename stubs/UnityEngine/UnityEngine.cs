@@ -100,12 +100,8 @@ namespace UnityEngine {
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
 
-		public Component GetComponent (Type type) {
-			return gameObject.components.Find(type.IsInstanceOfType);
-		}
-
 		public T GetComponent<T> () where T : Component {
-			return (T)GetComponent(typeof(T));
+			return (T)gameObject.components.Find(component => component is T);
 		}
 	}
 
