@@ -23,7 +23,7 @@ public class Joystick : MonoBehaviour {
 	private float gorunurluk = 1;
 	private int parmakId = -1;
 	[HideInInspector]
-	public Vector2 sonuc = (Vector2.zero);
+	public Vector2 sonuc = Vector2.zero;
 
 	/// <summary>
 	/// Fixed placement is computed once here, so a later screen size change does not move or resize

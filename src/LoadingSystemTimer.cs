@@ -17,7 +17,7 @@ public class LoadingSystemTimer : MonoBehaviour {
 	
 	public void Update () {
 		if(timeLeft > 0)
-			timeLeft -= 1*Time.deltaTime;
+			timeLeft -= Time.deltaTime;
 		else{
 			timeLeft=0;
 			gameOver();
