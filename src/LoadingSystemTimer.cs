@@ -20,7 +20,7 @@ public class LoadingSystemTimer : MonoBehaviour {
 			timeLeft -= Time.deltaTime;
 		else{
 			timeLeft=0;
-			gameOver();
+			LoadSavedLevel();
 		}
 	}
 	public string FormatTime() {
@@ -33,10 +33,10 @@ public class LoadingSystemTimer : MonoBehaviour {
 		
 		return timeText;
 	}
-	public void gameOver () {	
+	public void LoadSavedLevel () {	
 		// Checks run from level 1 to 30 against saved flags equal to 1; several LoadLevel calls
 		// may be issued in one frame, and which of them takes effect depends on Unity's scene
-		// loading. With no flag set, nothing loads and gameOver repeats every frame.
+		// loading. With no flag set, nothing loads and LoadSavedLevel repeats every frame.
 		if(PlayerPrefs.GetInt("balanceball1")==1)
 			Application.LoadLevel("Bölüm1");
 		
